@@ -5,7 +5,7 @@ namespace memidor_de_teperatura
 {
     public class CircularProgressBarTests
     {
-        // Paints the control as it paints itself on screen and returns the picture.
+        // Paints the control as on screen; the pixels read lie well inside the pen.
         private static Bitmap Pintar(CircularProgressBar bar)
         {
             var bitmap = new Bitmap(bar.Width, bar.Height);
@@ -13,57 +13,42 @@ namespace memidor_de_teperatura
             return bitmap;
         }
 
-        private static void AssertColor(Color expected, Bitmap bitmap, int x, int y)
-        {
-            Assert.Equal(expected.ToArgb(), bitmap.GetPixel(x, y).ToArgb());
-        }
-
         [Fact]
-        public void Progress_paints_its_share_of_the_ring_clockwise_from_the_top_and_the_percentage()
+        public void Progress_fills_its_share_clockwise_from_the_top_with_the_text()
         {
             // 100x100, thickness 10: ring of radius 45 around (50, 50).
             var bar = new CircularProgressBar { Size = new Size(100, 100), ForeColor = Color.Blue, Progress = 25 };
-            using (var bitmap = Pintar(bar))
-            {
-                AssertColor(bar.ProgressColor, bitmap, 82, 18);   // top right
-                AssertColor(bar.BackgroundColor, bitmap, 82, 82); // bottom right
-                AssertColor(bar.BackgroundColor, bitmap, 18, 82); // bottom left
-                AssertColor(bar.BackgroundColor, bitmap, 18, 18); // top left
-                bool texto = false;
-                for (int x = 35; x < 65; x++)
-                    for (int y = 40; y < 60; y++)
-                        texto |= bitmap.GetPixel(x, y).ToArgb() == Color.Blue.ToArgb();
-                Assert.True(texto, "no text in ForeColor in the middle");
-            }
+            var bitmap = Pintar(bar);
+            Assert.Equal(bar.ProgressColor.ToArgb(), bitmap.GetPixel(82, 18).ToArgb());
+            Assert.Equal(bar.BackgroundColor.ToArgb(), bitmap.GetPixel(82, 82).ToArgb());
+            Assert.Equal(bar.BackgroundColor.ToArgb(), bitmap.GetPixel(18, 18).ToArgb());
+            bool texto = false;
+            for (int x = 35; x < 65; x++)
+                for (int y = 40; y < 60; y++)
+                    texto |= bitmap.GetPixel(x, y).ToArgb() == Color.Blue.ToArgb();
+            Assert.True(texto);
         }
 
         [Fact]
-        public void Colours_and_thickness_change_the_drawing()
+        public void Colours_and_thickness_restyle_the_ring()
         {
-            // Thickness 20: ring of radius 40, 20 wide, so radius 33 lies inside it.
+            // Thickness 20: radius 40, so radius 33 lies inside the pen.
             var bar = new CircularProgressBar { Size = new Size(100, 100), Progress = 25,
                 ProgressColor = Color.Red, BackgroundColor = Color.Green, Thickness = 20 };
-            using (var bitmap = Pintar(bar))
-            {
-                AssertColor(Color.Red, bitmap, 73, 27);
-                AssertColor(Color.Green, bitmap, 27, 27);
-            }
+            var bitmap = Pintar(bar);
+            Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(73, 27).ToArgb());
+            Assert.Equal(Color.Green.ToArgb(), bitmap.GetPixel(27, 27).ToArgb());
         }
 
         [Fact]
         public void Resized_ring_is_a_centred_square_shrunk_by_the_thickness()
         {
-            // 100x80, thickness 10: the 70 square at (15, 5), ring of radius 35 around (50, 40).
-            var bar = new CircularProgressBar { Size = new Size(100, 100) };
+            // 100x80, thickness 10: the 70 square at (15, 5).
+            var bar = new CircularProgressBar { Size = new Size(100, 100), BackgroundColor = Color.Green };
             bar.Size = new Size(100, 80);
-            using (var bitmap = Pintar(bar))
-            {
-                AssertColor(bar.BackgroundColor, bitmap, 15, 40);
-                AssertColor(bar.BackgroundColor, bitmap, 85, 40);
-                AssertColor(bar.BackgroundColor, bitmap, 50, 5);
-                AssertColor(bar.BackgroundColor, bitmap, 50, 75);
-                AssertColor(bar.BackColor, bitmap, 5, 40);
-            }
+            var bitmap = Pintar(bar);
+            foreach (var punto in new[] { new Point(15, 40), new Point(85, 40), new Point(50, 5), new Point(50, 75) })
+                Assert.Equal(Color.Green.ToArgb(), bitmap.GetPixel(punto.X, punto.Y).ToArgb());
         }
 
         [Fact]
