@@ -97,12 +97,12 @@ namespace memidor_de_teperatura
 
 
             // Font size follows the larger side, so text can overflow a very flat control.
-            using (Font porcentaje = new Font(Font.FontFamily, Math.Max(Width, Height) / 10f, FontStyle.Bold))
+            using (Font fuente_porcentaje = new Font(Font.FontFamily, Math.Max(Width, Height) / 10f, FontStyle.Bold))
             {
                 using (Brush textBrush = new SolidBrush(ForeColor))
                 {
-                    SizeF textSize = e.Graphics.MeasureString(texto_para_printear, porcentaje);
-                    e.Graphics.DrawString(texto_para_printear, porcentaje, textBrush,
+                    SizeF textSize = e.Graphics.MeasureString(texto_para_printear, fuente_porcentaje);
+                    e.Graphics.DrawString(texto_para_printear, fuente_porcentaje, textBrush,
                         (Width - textSize.Width) / 2, (Height - textSize.Height) / 2);
                 }
             }
